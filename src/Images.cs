@@ -67,9 +67,8 @@ namespace Base64EncoderDecoder {
 					    } else {
 						    ratio *= (double) height / image.Height;
 					    }
-					    // Truncation can leave the drawn image one pixel short of the frame.
-					    int imgWidth = (int) (image.Width * ratio);
-					    int imgHeight = (int) (image.Height * ratio);
+					    int imgWidth = (int) System.Math.Round(image.Width * ratio);
+					    int imgHeight = (int) System.Math.Round(image.Height * ratio);
 					    graphics.DrawImage(image, (width - imgWidth) / 2, (height - imgHeight) / 2, imgWidth, imgHeight);
 					    break;
 				    }
