@@ -46,6 +46,15 @@ namespace Base64EncoderDecoder {
 
         }
 
+	protected override void Dispose(bool disposing) {
+		if (disposing) {
+			// The picture box does not dispose its image: the resized copy is this form's own.
+			_picture_of_me.Image?.Dispose();
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
 	private void InitializeComponent() {
 		this.components = new System.ComponentModel.Container();
 		var resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutBox));
